@@ -151,7 +151,7 @@ namespace Spellchecking
         {
             int index = 0;
             _assembly = System.Reflection.Assembly.GetExecutingAssembly();
-            StreamReader file = new System.IO.StreamReader(_assembly.GetManifestResourceStream("Spellchecking.S002.txt"));
+            using StreamReader file = new System.IO.StreamReader(_assembly.GetManifestResourceStream("Spellchecking.S002.txt"));
 
             String line;
             while ((line = file.ReadLine()) != null)
@@ -167,7 +167,7 @@ namespace Spellchecking
             int b;
             string line = null;
             _assembly = System.Reflection.Assembly.GetExecutingAssembly();
-            StreamReader file = new System.IO.StreamReader(_assembly.GetManifestResourceStream("Spellchecking.S001.txt"));
+            using StreamReader file = new System.IO.StreamReader(_assembly.GetManifestResourceStream("Spellchecking.S001.txt"));
             while ((line = file.ReadLine()) != null)
             {
                 

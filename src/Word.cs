@@ -27,7 +27,7 @@ namespace Spellchecking
 
              // Scans the extra list line by line on every call, so the cost grows with the list
              // size. A match must be exact, with no trimming or case folding.
-             StreamReader file = new System.IO.StreamReader(_assembly.GetManifestResourceStream("Spellchecking.001.txt"));
+             using StreamReader file = new System.IO.StreamReader(_assembly.GetManifestResourceStream("Spellchecking.001.txt"));
 
             String line;
             while ((line = file.ReadLine()) != null)
