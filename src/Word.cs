@@ -14,10 +14,10 @@ namespace Spellchecking
 
         public Word()
         {
-            t = new Trie();
+            trie = new Trie();
         }
 
-        private Trie t;
+        private Trie trie;
         private System.Reflection.Assembly _assembly;
 
         public bool readChimeg(String word)
@@ -61,7 +61,7 @@ namespace Spellchecking
         {
           // A word is valid only if it passes the character check and is found either in the trie
           // or in the extra list.
-          if( !(isMongolian(word)==false || (t.CheckValid(word) == false && readChimeg(word)==false)))
+          if( !(isMongolian(word)==false || (trie.CheckValid(word) == false && readChimeg(word)==false)))
            {
                 return true ;
            }
@@ -71,7 +71,7 @@ namespace Spellchecking
 
         public List<String> getSuggestionList(String word)
         {
-            return t.getSuggestion(word);
+            return trie.getSuggestion(word);
         }
 
 
