@@ -164,7 +164,6 @@ namespace Spellchecking
 
         public void getWordsFromFile()
         {
-            int b;
             string line = null;
             _assembly = System.Reflection.Assembly.GetExecutingAssembly();
             using StreamReader file = new System.IO.StreamReader(_assembly.GetManifestResourceStream("Spellchecking.S001.txt"));
@@ -175,15 +174,14 @@ namespace Spellchecking
                 // characters of the second part are stripped, the numbers are split on commas, and
                 // each number adds stem + suffix.
                 string[] parts = line.Split(new char[] { ' ' }, 2);
-                  string number = parts[1].Substring(1, parts[1].Length - 2);
-                  string[] letra = number.Split(new char[] { ',' });
+                  string numberList = parts[1].Substring(1, parts[1].Length - 2);
+                  string[] numbers = numberList.Split(new char[] { ',' });
                
-                for(int i = 0; i < letra.Length; i++)
+                for(int i = 0; i < numbers.Length; i++)
                 {
-                    letra[i] = letra[i].Trim();
-                    b =Convert.ToInt32(letra[i]);
-                    string gohiih_ug = parts[0] + getSuffx(b).Trim();
-                    insertWord(gohiih_ug);
+                    numbers[i] = numbers[i].Trim();
+                    string word = parts[0] + getSuffx(Convert.ToInt32(numbers[i])).Trim();
+                    insertWord(word);
                     
                 }
                
