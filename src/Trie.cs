@@ -136,12 +136,12 @@ namespace Spellchecking
 
         public Int32 MinList(List<Int32> row)
         {
-            Int32 num = row[0];
+            Int32 min = row[0];
             for(int i = 1; i < row.Count; i++)
             {
-                num = Math.Min(num, row[i]);
+                min = Math.Min(min, row[i]);
             }
-            return num;
+            return min;
         }
 
         /// <summary>
@@ -190,9 +190,9 @@ namespace Spellchecking
 
         }
     
-        public string getSuffx( int a)
+        public string getSuffx( int index)
         {
-            return suffix[a];
+            return suffix[index];
         }
 
         /// <summary>
